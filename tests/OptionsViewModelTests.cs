@@ -35,6 +35,8 @@ public sealed class OptionsViewModelTests : IDisposable
 
         _main.Options.SelectedScheduleMonitor = "Monitor 2";
         Assert.Equal("second", _store.Load().Schedule.SelectedMonitorId);
+        Assert.Equal("Monitor 2", new MainViewModel(_store.Load(), _store).Options.SelectedScheduleMonitor);
+        Assert.Equal("second", _store.Load().Schedule.SelectedMonitorId);
 
         _main.Options.SelectedScheduleMonitor = "Monitor 3";
         Assert.Equal(AppSettings.AllMonitorsId, _store.Load().Schedule.SelectedMonitorId);

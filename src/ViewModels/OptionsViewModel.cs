@@ -19,9 +19,10 @@ public partial class OptionsViewModel : ObservableObject
 
         // Schedule
         Schedule.PropertyChanged += (_, _) => OnPropertyChanged(nameof(Schedule));
-        // MonitorOptions always starts with AllMonitorsId, so this selects it. The setter then
-        // writes the schedule and calls ScheduleSaved during construction.
-        SelectedScheduleMonitor = MonitorOptions.Count > 0 ? MonitorOptions[0] : null;
+        // Selects the stored monitor's entry, or AllMonitorsId (MonitorOptions[0]) when it is not
+        // listed. The setter then writes the schedule and calls ScheduleSaved during construction.
+        int stored = _main.Settings.MacOsMonitors.FindIndex(m => m.Id == Schedule.SelectedMonitorId);
+        SelectedScheduleMonitor = MonitorOptions.Count > 0 ? MonitorOptions[stored + 1] : null;
     }
 
     // ── Width / Height dropdowns ─────────────────────────────────────────────
